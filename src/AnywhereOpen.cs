@@ -18,7 +18,7 @@ namespace AnywhereOpen
 		private int num = 0;
 		void Awake()
 		{
-			Harmony.CreateAndPatchAll(Assembly.GetExecutingAssembly(), null);
+			new Harmony(GetType().GetCustomAttribute<BepInPlugin>().GUID).PatchAll(Assembly.GetExecutingAssembly());
 		}
 		public void Update()
 		{

@@ -1,0 +1,18 @@
+// Stand-in for the BepInEx loader: only the members the plug-in uses.
+using System;
+using UnityEngine;
+
+namespace BepInEx
+{
+	public class BepInPlugin : Attribute
+	{
+		public string GUID;
+		public BepInPlugin(string guid, string name, string version)
+		{
+			GUID = guid;
+		}
+	}
+	public class BaseUnityPlugin : MonoBehaviour
+	{
+	}
+}
