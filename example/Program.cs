@@ -1,5 +1,4 @@
-// The host's part: the game in game with the chests named by the arguments, the plug-in loaded as the loader and
-// Unity load it, then one frame a line of input: the keys pressed in it, or the game's own "open N" or "close N".
+// The host's part: the game with the chests given, the plug-in loaded, then a frame a line of input.
 using System;
 using System.Linq;
 using HarmonyLib;
@@ -12,8 +11,8 @@ namespace AnywhereOpen
 	{
 		public static void Main(string[] args)
 		{
-			SingletonMonoBehaviour<OcGameMng>.Inst = new OcGameMng { IsInGame = true };
-			OcInstallObjMng installObjMng = SingletonMonoBehaviour<OcInstallObjMng>.Inst = new OcInstallObjMng();
+			OcGameMng.Inst = new OcGameMng { IsInGame = true };
+			OcInstallObjMng installObjMng = OcInstallObjMng.Inst = new OcInstallObjMng();
 			Traverse.Create(installObjMng).Field("_ChestBuff").SetValue(args.Select(guid => new OcChestComponent { GUID = int.Parse(guid) }).ToList());
 			AnywhereOpen plugin = new AnywhereOpen();
 			Traverse.Create(plugin).Method("Awake").GetValue();

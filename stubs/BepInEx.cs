@@ -1,4 +1,4 @@
-// Stand-in for the BepInEx loader: only the members the plug-in uses.
+// Stand-in for the BepInEx loader parts that the plug-in uses.
 using System;
 using UnityEngine;
 
@@ -7,10 +7,7 @@ namespace BepInEx
 	public class BepInPlugin : Attribute
 	{
 		public string GUID;
-		public BepInPlugin(string guid, string name, string version)
-		{
-			GUID = guid;
-		}
+		public BepInPlugin(string guid, string name, string version) => GUID = guid;
 	}
 	public class BaseUnityPlugin : MonoBehaviour
 	{

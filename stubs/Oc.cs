@@ -1,11 +1,10 @@
-// Stand-in for the game's classes: only the members the plug-in uses. A chest's window is a line on standard output.
+// Stand-in for the game's classes that the plug-in uses; a chest's window is a line of output.
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 
 namespace Oc
 {
-	public class SingletonMonoBehaviour<T> : MonoBehaviour
+	public class SingletonMonoBehaviour<T>
 	{
 		public static T Inst;
 	}
@@ -18,7 +17,7 @@ namespace Oc
 		private List<OcChestComponent> _ChestBuff = new List<OcChestComponent>();
 		public OcChestComponent GetChestComponent(int guid) => _ChestBuff.Find(chest => chest.GUID == guid);
 	}
-	public class OcChestComponent : MonoBehaviour
+	public class OcChestComponent
 	{
 		public int GUID;
 		private void OnInteractStart() => Console.WriteLine("open chest " + GUID);

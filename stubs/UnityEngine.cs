@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only the members the plug-in uses. The host sets the keys pressed in each frame.
+// Stand-in for the Unity engine parts that the plug-in uses; the host sets each frame's keys.
 using System.Collections.Generic;
 
 namespace UnityEngine
