@@ -106,7 +106,7 @@ namespace AnywhereOpen
 		}
 
 		[HarmonyPatch(typeof(OcChestComponent), "OnInteractEnd")]
-		private class PatchOcChestComponent_ChestOnInteractEnd
+		private class PatchOcChestComponentOnInteractEnd
 		{
 			public static void Prefix(OcChestComponent __instance)
 			{
