@@ -100,7 +100,7 @@ namespace AnywhereOpen
 				isOpen = false;
 				if (guid != 0)
 				{
-					AnywhereOpen.isOpen = true;
+					isOpen = true;
 				}
 			}
 		}
